@@ -1444,13 +1444,11 @@ namespace ReelMaster
                 {
                     picZoom_MouseClick(null, mea);
                 }
+                }
 
-                // The open state is only read and applied inside the zooms != 0 branch, so a panel
-                // saved at zoom 0 stays collapsed.
                 bool isOpen = (bool)Properties.Settings.Default["RPopen" + ID.ToString()];
                 if (isOpen)
                     pictureBox2_MouseClick(null, null);
-                }
             }
 
             catch

@@ -18,7 +18,6 @@ namespace ReelMaster.Tests
             using (new Rig())
             {
             }
-            Rig.Heard();
             Process program = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ReelMaster.exe") + "\"") { UseShellExecute = false });
             try
             {

@@ -26,6 +26,10 @@ namespace ReelMaster.Tests
 
         public Form1 Form;
         public SerialPort Port;
+        /// <summary>
+        /// What the program wrote on the line while it started.
+        /// </summary>
+        public string Greeting;
 
         public static string Home
         {
@@ -61,6 +65,7 @@ namespace ReelMaster.Tests
             Form.Show();
             Application.DoEvents();
             Port = Get<SerialPort>(Form, "Serial");
+            Greeting = System.Text.Encoding.ASCII.GetString(Heard());
         }
 
         static void Listen()

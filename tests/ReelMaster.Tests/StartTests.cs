@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 using ReelMaster.Properties;
 using Xunit;
@@ -14,7 +13,7 @@ namespace ReelMaster.Tests
         {
             using (Rig rig = new Rig())
             {
-                Assert.Contains("Hallo sveinn", Encoding.ASCII.GetString(Rig.Heard()));
+                Assert.Contains("Hallo sveinn", rig.Greeting);
                 Assert.Equal(new Point(250, 130), rig.Reel(6).Location);
                 Assert.All(rig.Form.Vindur, v => Assert.False(v.Visible));
                 Settings.Default.RPlocation2 = new Point(300, 200);

@@ -53,27 +53,28 @@ namespace ReelMaster.Tests
             using (Rig rig = new Rig())
             {
                 rig.Status(1, 10, 4);
+                rig.Status(3, 10, 4);
                 ReelPanel p = rig.Reel(1);
                 Rig.Call(p, "ReelPanel_MouseDown", p, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
                 Rig.Call(p, "ReelPanel_MouseMove", p, new MouseEventArgs(MouseButtons.Left, 0, 105, 65, 0));
                 Rig.Call(p, "ReelPanel_MouseUp", p, new MouseEventArgs(MouseButtons.Left, 1, 105, 65, 0));
-                Rig.Call(p, "picZoom_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 1, 0, 0));
                 Rig.Call(p, "pictureBox2_MouseClick", null, null);
                 Rig.Call(p, "timer1_Tick", null, null);
+                Rig.Call(rig.Reel(3), "picZoom_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 1, 0, 0));
+                Rig.Call(rig.Reel(3), "timer1_Tick", null, null);
             }
             Settings.Default.Reload();
             using (Rig rig = new Rig(keepSettings: true))
             {
                 ReelPanel p = rig.Reel(1);
-                Assert.Equal(new Point(100, 60), p.Location);
-                Assert.Equal(275, p.Width);
-                Assert.Equal(489, p.Height);
+                Assert.Equal(new Rectangle(100, 60, 250, 445), p.Bounds);
+                Assert.Equal(new Size(275, 143), rig.Reel(3).Size);
 
                 rig.Status(1, 10, 4);
                 rig.Status(3, 10, 4);
                 rig.Click("btnOrder");
                 Assert.Equal(new Rectangle(0, 0, 250, 130), p.Bounds);
-                Assert.Equal(new Point(250, 0), rig.Reel(3).Location);
+                Assert.Equal(new Rectangle(250, 0, 250, 130), rig.Reel(3).Bounds);
             }
         }
 

@@ -111,8 +111,9 @@ namespace ReelMaster
         }
 
         /// <summary>
-        /// Setting the value it already has does nothing. A change right after SetBySoftware is
-        /// only shown; any other change is marked to be sent and raises ValueChanged.
+        /// Setting the value it already has changes nothing but clears SetBySoftware. A change
+        /// right after SetBySoftware is only shown; any other change is marked to be sent and
+        /// raises ValueChanged.
         /// </summary>
         public int SliderValue
         {

@@ -58,10 +58,10 @@ namespace ReelMaster.Tests
 
                 Slider onOff = p.list_sliders.Single(s => s.AddrPointer == 18);
                 Rig.Call(onOff, "Smellt", null, EventArgs.Empty);
+                rig.Answer(1, 5, 35, 11);
                 Slider unit = p.list_sliders.Single(s => s.AddrPointer == 35);
-                for (int i = 0; i < 3; i++)
-                    Rig.Call(unit, "Smellt", null, EventArgs.Empty);
-                Assert.Equal(new[] { Rig.Command(1, 6, 18, 1), Rig.Command(1, 6, 35, 11) }.Select(Rig.Hex), rig.Flush());
+                Rig.Call(unit, "Smellt", null, EventArgs.Empty);
+                Assert.Equal(new[] { Rig.Command(1, 6, 18, 1), Rig.Command(1, 6, 35, 12) }.Select(Rig.Hex), rig.Flush());
 
                 Array.Clear(p.PageRefresh, 0, 6);
                 Slider programme = p.list_sliders.Single(s => s.AddrPointer == 66);

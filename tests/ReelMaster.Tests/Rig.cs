@@ -225,11 +225,6 @@ namespace ReelMaster.Tests
             throw new MissingFieldException(o.GetType().Name, name);
         }
 
-        public static void Set(object o, string name, object value)
-        {
-            o.GetType().GetField(name, All).SetValue(o, value);
-        }
-
         public static object Call(object o, string method, params object[] args)
         {
             return o.GetType().GetMethod(method, All).Invoke(o, args);

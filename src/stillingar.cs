@@ -13,6 +13,18 @@ namespace ReelMaster {
             }
         }
         
+        /// <summary>
+        /// Save writes every value as its text: Mono saves a value still at its default as empty,
+        /// which reads back as Color.Empty for a colour.
+        /// </summary>
+        public stillingar() {
+            this.SettingsSaving += delegate {
+                foreach (global::System.Configuration.SettingsProperty p in this.Properties) {
+                    this[p.Name] = this[p.Name];
+                }
+            };
+        }
+        
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("4")]

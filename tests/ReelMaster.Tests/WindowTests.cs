@@ -45,6 +45,7 @@ namespace ReelMaster.Tests
             }
             stillingar.Default.Reload();
             Assert.Equal(Color.Black.ToArgb(), stillingar.Default.Vinda1_color.ToArgb());
+            Assert.Equal(Color.SteelBlue.ToArgb(), stillingar.Default.Vinda2_color.ToArgb());
         }
 
         [Fact]

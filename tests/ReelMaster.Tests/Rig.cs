@@ -183,6 +183,22 @@ namespace ReelMaster.Tests
             Call(Form, "Form1_KeyUp", Form, new KeyEventArgs(keys));
         }
 
+        /// <summary>
+        /// A key without modifiers as the message loop hands it on: key down, its character and
+        /// key up, each first through the form's own key processing (menu mnemonics among it),
+        /// which keeps the rest of the key when it takes one.
+        /// </summary>
+        public void Press(Keys key)
+        {
+            foreach (int msg in new[] { 0x100, 0x102, 0x101 })
+            {
+                Message m = Message.Create(Form.Handle, msg, (IntPtr)(msg == 0x102 ? char.ToLower((char)key) : (int)key), IntPtr.Zero);
+                if (Form.PreProcessControlMessage(ref m) == PreProcessControlState.MessageProcessed)
+                    return;
+                Form.WindowTarget.OnMessage(ref m);
+            }
+        }
+
         public void Click(string button)
         {
             Get<Button>(Form, button).PerformClick();

@@ -84,7 +84,7 @@ namespace ReelMaster.Tests
         {
             using (Rig rig = new Rig())
             {
-                rig.Key(Keys.F);
+                rig.Press(Keys.F);
                 Assert.Equal(FormBorderStyle.None, rig.Form.FormBorderStyle);
                 Assert.Equal(Screen.PrimaryScreen.Bounds, rig.Form.Bounds);
                 rig.Form.Stopp(1);

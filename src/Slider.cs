@@ -60,14 +60,14 @@ namespace ReelMaster
             icon.Click += new EventHandler(Smellt);
 
             minus = new Label();
-            minus.SetBounds(0, 41, 14, 20);
+            minus.SetBounds(0, 41, 12, 20);
             minus.BorderStyle = BorderStyle.FixedSingle;
             minus.TextAlign = ContentAlignment.MiddleCenter;
             minus.Text = "-";
             minus.Click += new EventHandler(minus_Click);
 
             plus = new Label();
-            plus.SetBounds(34, 41, 14, 20);
+            plus.SetBounds(36, 41, 12, 20);
             plus.BorderStyle = BorderStyle.FixedSingle;
             plus.TextAlign = ContentAlignment.MiddleCenter;
             plus.Text = "+";
@@ -195,7 +195,7 @@ namespace ReelMaster
             gildi.Visible = sliderType != ControlType.image_only;
             gildi.BackColor = Color.Transparent;
             if (numberic)
-                gildi.SetBounds(14, 41, 20, 20);
+                gildi.SetBounds(12, 41, 24, 20);
             else
                 gildi.SetBounds(0, 41, 48, 20);
 

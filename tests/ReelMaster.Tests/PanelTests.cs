@@ -55,6 +55,11 @@ namespace ReelMaster.Tests
                 Rig.Call(numeric, "plus_Click", null, EventArgs.Empty);
                 numeric.SliderValue = 99;
                 Assert.Empty(rig.Flush());
+                numeric.SetBySoftware = true;
+                numeric.SliderValue = 255;
+                Label value = Rig.Get<Label>(numeric, "gildi");
+                Assert.Equal("255", value.Text);
+                Assert.InRange(value.PreferredWidth, 0, value.Width);
 
                 Slider onOff = p.list_sliders.Single(s => s.AddrPointer == 18);
                 Rig.Call(onOff, "Smellt", null, EventArgs.Empty);

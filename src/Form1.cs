@@ -1380,7 +1380,7 @@ namespace ReelMaster
                                             // this reel for its bottom with command 10, and the
                                             // 0xC0 answer fills botn. Zero clears botn locally
                                             // without asking.
-                                            if (rx_buffer[8] > 0)
+                                            if (rx_buffer[8] > 0) this.Invoke(new EmptyDelegate(delegate()
                                             {
                                                 tx_buffer.Insert(0, new MyBuffer());
                                                 tx_buffer[0].Add(255);
@@ -1390,7 +1390,7 @@ namespace ReelMaster
                                                 tx_buffer[0].Add(10);
                                                 tx_buffer[0].Add(0);
                                                 tx_buffer[0].AddChecksum();
-                                            }
+                                            }));
                                             else
                                                 this.Vindur[sendandi - 1].botn = 0;
                                         }
@@ -1582,6 +1582,9 @@ namespace ReelMaster
                                 }));
                                     byte my_id = 1;
                                     byte my_var = 0;
+                                    // The queue is filled and sent on the UI thread, where every command
+                                    // and the reset change it, so no frame is taken or dropped halfway.
+                                    this.Invoke(new EmptyDelegate(delegate() {
                                     // Pending variable writes are queued only when the queue is
                                     // nearly empty, so they wait behind operator commands. my_id
                                     // counts from 1 in Vindur order, which matches the IDs the
@@ -1647,6 +1650,7 @@ namespace ReelMaster
 
                                     tx_buffer.RemoveAt(tx_buffer.Count - 1);
                                 }
+                                    }));
 
 
                                 rx_buffer.Clear();
@@ -1720,7 +1724,7 @@ namespace ReelMaster
                                     // If the set was started from a selected reel, the value this
                                     // reel reports is copied to every other selected reel. Each
                                     // gets command 11 with the same three digits.
-                                    if (eradsetjabotn)
+                                    if (eradsetjabotn) this.Invoke(new EmptyDelegate(delegate()
                                     {
                                         foreach (ReelPanel v in selectedVindur)
                                         {
@@ -1741,7 +1745,7 @@ namespace ReelMaster
                                             }
                                         }
                                         eradsetjabotn = false;
-                                    }
+                                    }));
                                 
 
                                 }

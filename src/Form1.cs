@@ -1469,10 +1469,9 @@ namespace ReelMaster
                                                 {
 
                                                     string folder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-                                                    // The log sits in a ZALREREN folder under the user's
-                                                    // documents folder. File.Create does not create that
-                                                    // folder, so if it is missing the access fails and
-                                                    // the message box below is shown.
+                                                    // The log sits in the DNG folder under the user's
+                                                    // documents folder, which is created when it is missing.
+                                                    Directory.CreateDirectory(folder + @"\DNG");
                                                     string fullyFileName = folder + @"\DNG\serlog.txt";
 
 

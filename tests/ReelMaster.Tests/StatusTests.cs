@@ -63,12 +63,9 @@ namespace ReelMaster.Tests
                 rig.Answer(1, 5, 55, 1, 2, 0, 4, 1);
                 bool box = false;
                 Rig.Modal(() => rig.Status(1, 10, 4), f => { box = true; f.Close(); });
-                Assert.True(box);
-                Assert.False(File.Exists(log));
+                Assert.False(box);
 
-                Directory.CreateDirectory(Rig.Dng);
-                File.WriteAllLines(log, new[] { "99999;2000-01-01 00:00:00 ", "12041;2000-01-01 00:00:00 " });
-                rig.Status(1, 10, 4);
+                File.AppendAllLines(log, new[] { "99999;2000-01-01 00:00:00 ", "12042;2000-01-01 00:00:00 " });
                 rig.Answer(2, 5, 55, 1, 2, 0, 4, 2);
                 rig.Status(2, 10, 4);
                 rig.Status(1, 10, 4);
@@ -76,8 +73,8 @@ namespace ReelMaster.Tests
             string today = DateTime.Now.ToString("yyyy-MM-dd");
             string[] lines = File.ReadAllLines(log);
             Assert.Equal(3, lines.Length);
-            Assert.Equal("99999;2000-01-01 00:00:00 ", lines[0]);
-            Assert.StartsWith("12041;" + today, lines[1]);
+            Assert.StartsWith("12041;" + today, lines[0]);
+            Assert.Equal("99999;2000-01-01 00:00:00 ", lines[1]);
             Assert.StartsWith("12042;" + today, lines[2]);
         }
 

@@ -70,6 +70,7 @@ namespace ReelMaster
                     last.Y = 0;
                     next.Y = btm.Height;
                     gfx.DrawLine(pn, last, next);
+                    gfx.Dispose(); pn.Dispose(); axePn.Dispose();
                     return btm;
                 }
                 // High bit set: h = 0..127, plotted in the lower half. Otherwise h = 128..255,
@@ -91,6 +92,7 @@ namespace ReelMaster
                 // The first segment starts from the left end of the midline.
                 next = last;
             }
+            gfx.Dispose(); pn.Dispose(); axePn.Dispose();
             return btm;
         }
     }

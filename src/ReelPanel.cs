@@ -237,7 +237,7 @@ namespace ReelMaster
             {
                 DypiLabel.Font = defaultdypi.Font;
             }
-            else
+            else if (!DypiLabel.Font.Underline)
             {
                 Font f = new Font(defaultdypi.Font, FontStyle.Underline);
                 DypiLabel.Font = f;
@@ -1107,6 +1107,7 @@ namespace ReelMaster
                 (Parent as Form1).ClearBotn(ID);
             else if (dypi.Code == gerfibotn.ExitCode.ok)
                 (Parent as Form1).SetGerfiBotnValue(ID, dypi.value);
+            dypi.Dispose();
         }
 
         private void valmyndToolStripMenuItem_Click(object sender, EventArgs e)

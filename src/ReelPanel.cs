@@ -1004,13 +1004,12 @@ namespace ReelMaster
         }
 
         /// <summary>
-        /// The chosen colour is applied and saved even if the dialog was cancelled, because the
-        /// dialog keeps its last colour. Only IDs 1 to 8 have a setting, so the colour for any
-        /// other ID is applied but not stored.
+        /// The chosen colour is applied and saved; a cancelled dialog changes nothing. Only IDs 1
+        /// to 8 have a setting, so the colour for any other ID is applied but not stored.
         /// </summary>
         private void liturToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK) return;
 
             float y = colorDialog1.Color.GetBrightness();
             Litur = colorDialog1.Color;

@@ -39,7 +39,7 @@ namespace ReelMaster.Tests
             {
                 rig.Status(1, 10, 4);
                 Rig.Get<ColorDialog>(rig.Reel(1), "colorDialog1").Color = Color.Black;
-                Rig.Modal(() => Rig.Menu(rig.Reel(1), "liturToolStripMenuItem"), f => f.Close());
+                Rig.Modal(() => Rig.Menu(rig.Reel(1), "liturToolStripMenuItem"), f => f.DialogResult = DialogResult.OK);
                 Assert.Equal(Color.Black.ToArgb(), Rig.Get<Panel>(rig.Reel(1), "panel2").BackColor.ToArgb());
                 Assert.Equal(Color.White, Rig.Get<Label>(rig.Reel(1), "labelTitle").ForeColor);
             }

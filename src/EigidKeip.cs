@@ -23,9 +23,7 @@ namespace ReelMaster
 
         public string AsHEX()
         {
-            string s = "";
-            s = BitConverter.ToString(Data);
-            return s;
+            return BitConverter.ToString(Data);
         }
 
         public int Count()

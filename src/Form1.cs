@@ -103,8 +103,6 @@ namespace ReelMaster
                 lblErr.Visible = false;
                 lblID.Text = "";
 
-                int OldCheckboxLeft = checkBox1.Left;
-                int OldCheckboxTop = checkBox1.Top;
                 checkBox1.Visible = debug;
                 int w = 250;
                 int h =390;
@@ -141,7 +139,7 @@ namespace ReelMaster
 
                     if (p.IsEmpty)
                     {
-                        Vindur[i].Location = new Point((i % (stillingar.Default.inrow)) * w, (h) * (i / (stillingar.Default.inrow)));
+                        Vindur[i].Location = new Point(x, y);
                     }
                     else
                     {
@@ -177,7 +175,6 @@ namespace ReelMaster
 
                 int sWidth = System.Windows.Forms.SystemInformation  .VirtualScreen.Width;
                 int sHeight = System.Windows.Forms.SystemInformation.VirtualScreen.Height;
-                Point loc = (Point)Properties.Settings.Default["FormLocation"];
                 int x_pos = 2;
                 int y_pos = 2;
 
@@ -1183,10 +1180,6 @@ namespace ReelMaster
         {
             if (bPanelDragging)
             {
-                Point myPoint = new Point();
-                myPoint.X = e.X;
-                myPoint.Y = e.Y;
-
                 int t1 = (panel1.Left + e.X);
                 if (t1 > 20  && t1 +20 < this.Bounds.Width)
 
@@ -1240,7 +1233,7 @@ namespace ReelMaster
                     int y = (h) * (i / (stillingar.Default.inrow));
                     Vindur[z].setOriginalSize();
                     Vindur[z].pbShrink_MouseClick(null, null);
-                    Vindur[z].Location = new Point((i % (stillingar.Default.inrow)) * w, (h) * (i / (stillingar.Default.inrow)));
+                    Vindur[z].Location = new Point(xx, y);
                     i++;
 
                 }

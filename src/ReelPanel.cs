@@ -193,8 +193,8 @@ namespace ReelMaster
             {
                 if (s.NeedsToSend)
                 {
-                    Variables[(int)s.AddrPointer].Value = s.SliderValue;
-                    Variables[(int)s.AddrPointer].ErAdSenda = true;
+                    Variables[s.AddrPointer].Value = s.SliderValue;
+                    Variables[s.AddrPointer].ErAdSenda = true;
 
                     s.NeedsToSend = false;
                 }
@@ -215,8 +215,7 @@ namespace ReelMaster
 
         private MyBuffer TxPacket()
         {
-            MyBuffer temp = new MyBuffer();
-            return temp;
+            return new MyBuffer();
         }
         #endregion
 
@@ -1011,7 +1010,6 @@ namespace ReelMaster
         {
             if (colorDialog1.ShowDialog() != DialogResult.OK) return;
 
-            float y = colorDialog1.Color.GetBrightness();
             Litur = colorDialog1.Color;
 
             switch (ID)
@@ -1151,8 +1149,6 @@ namespace ReelMaster
             if (bDragging)
             {
 
-                Point diffPoint = new Point(e.X, e.Y);
-
                 int xval = this.Bounds.X + e.X;
                 if (xval > 10 && xval + 20 < this.Parent.Bounds.Width)
                     this.Left = this.Left + e.X - refMovPoint.X;
@@ -1201,9 +1197,8 @@ namespace ReelMaster
         {
             double zoom = (double)this.Width / (double)orgWidth;
             tabControl1.Visible = false;
-            int extraheight = 0;
-            panel2.Height = (int)(zoom * (110 + extraheight));
-            this.Height = (int)(zoom * (shrinkHeight+extraheight));
+            panel2.Height = (int)(zoom * 110);
+            this.Height = (int)(zoom * shrinkHeight);
             pictureBox2.Visible = true;
             pbShrink.Visible = false;
 
@@ -1388,7 +1383,6 @@ namespace ReelMaster
         /// </summary>
         private void ReelPanel_LocationChanged(object sender, EventArgs e)
         {
-            string name = this.Parent.Name;
             //Restart timer
             timer1.Stop();
             timer1.Start();

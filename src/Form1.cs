@@ -215,7 +215,7 @@ namespace ReelMaster
                 {
                     tx_buffer.Insert(0, new MyBuffer());
                     tx_buffer[0].Add(255);
-                    tx_buffer[0].Add(0xB0);
+                    tx_buffer[0].Add(MyBuffer.haus.PC_PAKKI);
                     tx_buffer[0].Add(1);
                     tx_buffer[0].Add(v.ID);
                     tx_buffer[0].Add(02);
@@ -227,7 +227,7 @@ namespace ReelMaster
             {
                 tx_buffer.Insert(0, new MyBuffer());
                 tx_buffer[0].Add(255);
-                tx_buffer[0].Add(0xB0);
+                tx_buffer[0].Add(MyBuffer.haus.PC_PAKKI);
                 tx_buffer[0].Add(1);
                 tx_buffer[0].Add(ID);
                 tx_buffer[0].Add(02);
@@ -247,7 +247,7 @@ namespace ReelMaster
                 {
                     tx_buffer.Insert(0, new MyBuffer());
                     tx_buffer[0].Add(255);
-                    tx_buffer[0].Add(0xB0);
+                    tx_buffer[0].Add(MyBuffer.haus.PC_PAKKI);
                     tx_buffer[0].Add(1);
                     tx_buffer[0].Add(v.ID);
                     tx_buffer[0].Add(04);
@@ -259,7 +259,7 @@ namespace ReelMaster
             {
                 tx_buffer.Insert(0, new MyBuffer());
                 tx_buffer[0].Add(255);
-                tx_buffer[0].Add(0xB0);
+                tx_buffer[0].Add(MyBuffer.haus.PC_PAKKI);
                 tx_buffer[0].Add(1);
                 tx_buffer[0].Add(ID);
                 tx_buffer[0].Add(04);
@@ -440,7 +440,7 @@ namespace ReelMaster
 
                 tx_buffer.Insert(0, new MyBuffer());
                 tx_buffer[0].Add(255);
-                tx_buffer[0].Add(0xB0);
+                tx_buffer[0].Add(MyBuffer.haus.PC_PAKKI);
                 tx_buffer[0].Add(1);
                 tx_buffer[0].Add(ID);
                 tx_buffer[0].Add(10);
@@ -494,7 +494,7 @@ namespace ReelMaster
             {
                 tx_buffer.Insert(0, new MyBuffer());
                 tx_buffer[0].Add(255);
-                tx_buffer[0].Add(0xB0);
+                tx_buffer[0].Add(MyBuffer.haus.PC_PAKKI);
                 tx_buffer[0].Add(3);
                 tx_buffer[0].Add(ID);
                 tx_buffer[0].Add(7);
@@ -513,7 +513,7 @@ namespace ReelMaster
         {
             tx_buffer.Insert(0, new MyBuffer());
             tx_buffer[0].Add(255);
-            tx_buffer[0].Add(0xB0);
+            tx_buffer[0].Add(MyBuffer.haus.PC_PAKKI);
             tx_buffer[0].Add(1);
             tx_buffer[0].Add(ID);
             tx_buffer[0].Add(1);
@@ -531,7 +531,7 @@ namespace ReelMaster
         {
             tx_buffer.Insert(0, new MyBuffer());
             tx_buffer[0].Add(255);
-            tx_buffer[0].Add(0xB0);
+            tx_buffer[0].Add(MyBuffer.haus.PC_PAKKI);
             tx_buffer[0].Add(1);
             tx_buffer[0].Add(ID);
             tx_buffer[0].Add(10);
@@ -554,7 +554,7 @@ namespace ReelMaster
                 {
                     tx_buffer.Insert(0, new MyBuffer());
                     tx_buffer[0].Add(255);
-                    tx_buffer[0].Add(0xB0);
+                    tx_buffer[0].Add(MyBuffer.haus.PC_PAKKI);
                     tx_buffer[0].Add(3);
                     tx_buffer[0].Add(v.ID);
                     tx_buffer[0].Add(11);
@@ -566,7 +566,7 @@ namespace ReelMaster
 
                     tx_buffer.Insert(0, new MyBuffer());
                     tx_buffer[0].Add(255);
-                    tx_buffer[0].Add(0xB0);
+                    tx_buffer[0].Add(MyBuffer.haus.PC_PAKKI);
                     tx_buffer[0].Add(1);
                     tx_buffer[0].Add(v.ID);
                     tx_buffer[0].Add(10);
@@ -578,7 +578,7 @@ namespace ReelMaster
             {
                 tx_buffer.Insert(0, new MyBuffer());
                 tx_buffer[0].Add(255);
-                tx_buffer[0].Add(0xB0);
+                tx_buffer[0].Add(MyBuffer.haus.PC_PAKKI);
                 tx_buffer[0].Add(3);
                 tx_buffer[0].Add(ID);
                 tx_buffer[0].Add(11);
@@ -589,7 +589,7 @@ namespace ReelMaster
 
                 tx_buffer.Insert(0, new MyBuffer());
                 tx_buffer[0].Add(255);
-                tx_buffer[0].Add(0xB0);
+                tx_buffer[0].Add(MyBuffer.haus.PC_PAKKI);
                 tx_buffer[0].Add(1);
                 tx_buffer[0].Add(ID);
                 tx_buffer[0].Add(10);
@@ -605,7 +605,7 @@ namespace ReelMaster
         {
             tx_buffer.Insert(0, new MyBuffer());
             tx_buffer[0].Add(255);
-            tx_buffer[0].Add(0xB0);
+            tx_buffer[0].Add(MyBuffer.haus.PC_PAKKI);
             tx_buffer[0].Add(3);
             tx_buffer[0].Add(ID);
             tx_buffer[0].Add(11);
@@ -616,7 +616,7 @@ namespace ReelMaster
 
             tx_buffer.Insert(0, new MyBuffer());
             tx_buffer[0].Add(255);
-            tx_buffer[0].Add(0xB0);
+            tx_buffer[0].Add(MyBuffer.haus.PC_PAKKI);
             tx_buffer[0].Add(1);
             tx_buffer[0].Add(ID);
             tx_buffer[0].Add(10);
@@ -671,7 +671,7 @@ namespace ReelMaster
         {
             tx_buffer.Insert(0, new MyBuffer());
             tx_buffer[0].Add(255);
-            tx_buffer[0].Add(0xB0);
+            tx_buffer[0].Add(MyBuffer.haus.PC_PAKKI);
             tx_buffer[0].Add(1);
             tx_buffer[0].Add(1);
             tx_buffer[0].Add(1);
@@ -1072,7 +1072,7 @@ namespace ReelMaster
         {
             tx_buffer.Insert(0, new MyBuffer());
             tx_buffer[0].Add(255);
-            tx_buffer[0].Add(0xB0);
+            tx_buffer[0].Add(MyBuffer.haus.PC_PAKKI);
             tx_buffer[0].Add(1);
             tx_buffer[0].Add(1);
             tx_buffer[0].Add(10);
@@ -1107,7 +1107,7 @@ namespace ReelMaster
                 
                 tx_buffer.Insert(0, new MyBuffer());
                 tx_buffer[0].Add(255);
-                tx_buffer[0].Add(0xB0);
+                tx_buffer[0].Add(MyBuffer.haus.PC_PAKKI);
                 tx_buffer[0].Add(1);
                 tx_buffer[0].Add(v.ID);
                 tx_buffer[0].Add(1);
@@ -1146,7 +1146,7 @@ namespace ReelMaster
                 {
                     tx_buffer.Insert(0, new MyBuffer());
                     tx_buffer[0].Add(255);
-                    tx_buffer[0].Add(0xB0);
+                    tx_buffer[0].Add(MyBuffer.haus.PC_PAKKI);
                     tx_buffer[0].Add(1);
                     tx_buffer[0].Add(v.ID);
                     tx_buffer[0].Add(1);
@@ -1311,7 +1311,7 @@ namespace ReelMaster
                             // The buffer is kept only when it starts with 0xFF and byte 1 is a
                             // known kind. Anything else is dropped and the search for the next
                             // 0xFF starts again.
-                            if (rx_buffer[0]!= 0xFF || (haus != 0xB0 && mailcode != 0x55 && haus != 0xC0 && haus != 0xA0 && mailcode!=0x66))
+                            if (rx_buffer[0]!= 0xFF || (haus != MyBuffer.haus.PC_PAKKI && mailcode != MyBuffer.haus.PC_SYNC && haus != MyBuffer.haus.SVAR_PAKKI && haus != MyBuffer.haus.VINDU_PAKKI && mailcode!=MyBuffer.haus.VINDU_SYNC))
                                 rx_buffer.Clear();
                         }
                         if (rx_buffer.Count <= 2) continue;
@@ -1319,7 +1319,7 @@ namespace ReelMaster
                         // An 0xB0 frame has the layout this program sends: FF, B0, n, reel ID,
                         // command, n data bytes, checksum. Its full length is n + 6, so 7 bytes
                         // for n = 1. It is checked and then dropped without further use.
-                        if (haus == 0xB0 && rx_buffer.Count > 3 && rx_buffer.Count == rx_buffer[2]+6)
+                        if (haus == MyBuffer.haus.PC_PAKKI && rx_buffer.Count > 3 && rx_buffer.Count == rx_buffer[2]+6)
                         {
                             if (rx_buffer.ChecksumOk(rx_buffer[2] + 6))
                             {
@@ -1335,7 +1335,7 @@ namespace ReelMaster
                             }
 
                         }
-                        else if (haus == 0xA0)
+                        else if (haus == MyBuffer.haus.VINDU_PAKKI)
                         {
                             // An 0xA0 frame is a fixed 10-byte status report from the reel whose
                             // number is in the low nibble of byte 1. Byte 6 is the reel state.
@@ -1377,7 +1377,7 @@ namespace ReelMaster
                                             {
                                                 tx_buffer.Insert(0, new MyBuffer());
                                                 tx_buffer[0].Add(255);
-                                                tx_buffer[0].Add(0xB0);
+                                                tx_buffer[0].Add(MyBuffer.haus.PC_PAKKI);
                                                 tx_buffer[0].Add(1);
                                                 tx_buffer[0].Add(sendandi);
                                                 tx_buffer[0].Add(10);
@@ -1416,15 +1416,15 @@ namespace ReelMaster
                                         // state paints it red.
                                         switch (rx_buffer[6])
                                         {
-                                            case 0:
-                                            case 2:
-                                            case 3:
-                                            case 4:
-                                            case 5:
-                                            case 7:
-                                            case 8:
-                                            case 9:
-                                            case 12:
+                                            case MyBuffer.m_stada.LAUS:
+                                            case MyBuffer.m_stada.UPP:
+                                            case MyBuffer.m_stada.UPPKEIP:
+                                            case MyBuffer.m_stada.NIDUR:
+                                            case MyBuffer.m_stada.NIDURKEIP:
+                                            case MyBuffer.m_stada.EIGIDKEIP:
+                                            case MyBuffer.m_stada.UPP_SM:
+                                            case MyBuffer.m_stada.NIDUR_SM:
+                                            case MyBuffer.m_stada.UPP_LINA:
                                                 this.Vindur[sendandi - 1].BackColor = Color.Silver;
                                                 break;
                                             default:
@@ -1548,7 +1548,7 @@ namespace ReelMaster
                                 }
                             }
                         }
-                        else if (rx_buffer[1] == 0x55 && rx_buffer.Count == 4)
+                        else if (rx_buffer[1] == MyBuffer.haus.PC_SYNC && rx_buffer.Count == 4)
                         {
                             // A 4-byte 0x55 frame gives this program its turn on the line. Each
                             // one lets at most one queued frame be written.
@@ -1654,7 +1654,7 @@ namespace ReelMaster
                                 strDbg += "BadChkSum4 ";
                             }
                         }
-                        else if (rx_buffer[1] == 0x66 && rx_buffer.Count == 4)
+                        else if (rx_buffer[1] == MyBuffer.haus.VINDU_SYNC && rx_buffer.Count == 4)
                         {
                             // A 4-byte 0x66 frame is only acknowledged in the debug text. On a bad
                             // checksum just the first byte is dropped; the rest then no longer
@@ -1670,7 +1670,7 @@ namespace ReelMaster
                                 this.Invoke(new EmptyDelegate(delegate() { if (debug) textBox1.Text += "BAD VNDU-SYNC"; }));
                             }
                         }
-                        else if (haus == 0xC0 && rx_buffer.Count >= 4 && rx_buffer.Count== rx_buffer[2] + 5)
+                        else if (haus == MyBuffer.haus.SVAR_PAKKI && rx_buffer.Count >= 4 && rx_buffer.Count== rx_buffer[2] + 5)
                         {
                             // An 0xC0 frame is an answer from the reel in the low nibble of byte
                             // 1: FF, Cx, n, command, n more bytes, checksum. Its full length is n
@@ -1726,7 +1726,7 @@ namespace ReelMaster
 
                                                 tx_buffer.Insert(0, new MyBuffer());
                                                 tx_buffer[0].Add(255);
-                                                tx_buffer[0].Add(0xB0);
+                                                tx_buffer[0].Add(MyBuffer.haus.PC_PAKKI);
                                                 tx_buffer[0].Add(3);
                                                 tx_buffer[0].Add(v.ID);
                                                 tx_buffer[0].Add(11);
@@ -1820,7 +1820,7 @@ namespace ReelMaster
                     v.bPendingUp = true;
                     tx_buffer.Insert(0, new MyBuffer());
                     tx_buffer[0].Add(255);
-                    tx_buffer[0].Add(0xB0);
+                    tx_buffer[0].Add(MyBuffer.haus.PC_PAKKI);
                     tx_buffer[0].Add(1);
                     tx_buffer[0].Add(v.ID);
                     tx_buffer[0].Add(1);

@@ -88,7 +88,7 @@ public class MyBuffer : List<byte>
         // Clear first, because AddChecksum sums every byte in the list.
         Clear();
         Add(0xff);
-        Add(0xb0);
+        Add(haus.PC_PAKKI);
         Add(2); //Lengdarbyte m/CS
         Add(ID);
         Add(6);
@@ -100,7 +100,7 @@ public class MyBuffer : List<byte>
     {
         Clear();
         Add(0xff);
-        Add(0xb0);
+        Add(haus.PC_PAKKI);
         Add(1); //Lengdarbyte m/CS
         Add(ID);
         Add(9);
@@ -111,7 +111,7 @@ public class MyBuffer : List<byte>
     {
         Clear();
         Add(0xff);
-        Add(0xb0);
+        Add(haus.PC_PAKKI);
         Add(1); //Lengdarbyte m/CS
         Add(ID);
         Add(12);
@@ -123,7 +123,7 @@ public class MyBuffer : List<byte>
     {
         Clear();
         Add(0xff);
-        Add(0xb0);
+        Add(haus.PC_PAKKI);
         Add(2); //Lengdarbyte m/CS
         Add(ID);
         Add(5);

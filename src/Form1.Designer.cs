@@ -41,7 +41,7 @@ namespace ReelMaster
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.settingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.comunicationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.asdfToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.helpToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.label1 = new System.Windows.Forms.Label();
             this.textBox1 = new System.Windows.Forms.TextBox();
@@ -149,13 +149,13 @@ namespace ReelMaster
             resources.ApplyResources(this.comunicationToolStripMenuItem, "comunicationToolStripMenuItem");
             this.comunicationToolStripMenuItem.Click += new System.EventHandler(this.comunicationToolStripMenuItem_Click);
             // 
-            // asdfToolStripMenuItem
+            // helpToolStripMenuItem1
             // 
-            this.asdfToolStripMenuItem.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-            this.asdfToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.helpToolStripMenuItem1.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.helpToolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.aboutToolStripMenuItem});
-            this.asdfToolStripMenuItem.Name = "asdfToolStripMenuItem";
-            resources.ApplyResources(this.asdfToolStripMenuItem, "asdfToolStripMenuItem");
+            this.helpToolStripMenuItem1.Name = "helpToolStripMenuItem1";
+            resources.ApplyResources(this.helpToolStripMenuItem1, "helpToolStripMenuItem1");
             // 
             // aboutToolStripMenuItem
             // 
@@ -426,7 +426,7 @@ namespace ReelMaster
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem settingsToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem asdfToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem comunicationToolStripMenuItem;

@@ -527,7 +527,7 @@ namespace ReelMaster
         /// Command 10 with data 0 asks the reel for its bottom. The answer arrives as an 0xC0 frame
         /// with command 10.
         /// </summary>
-        public void GetGefiBotn(byte ID)
+        public void GetGerfiBotn(byte ID)
         {
             tx_buffer.Insert(0, new MyBuffer());
             tx_buffer[0].Add(255);
@@ -1483,9 +1483,9 @@ namespace ReelMaster
                                                     // Each line is "serial;timestamp". A line without a
                                                     // semicolon is kept but never matched, and the first
                                                     // matching line wins.
-                                                    foreach (string asdf in lines)
+                                                    foreach (string line in lines)
                                                     {
-                                                        string[] ll = asdf.Split(';');
+                                                        string[] ll = line.Split(';');
                                                         if (ll.Length > 1)
                                                         {
                                                             if (ll[0] == my_ser)
@@ -1630,14 +1630,14 @@ namespace ReelMaster
 
                                     this.Invoke(new EmptyDelegate(delegate() {
                                         if (debug) textBox1.Text += "|" + Convert.ToString(sw.ElapsedMilliseconds) + "|";
-                                        String strHError = "";
+                                        String strHex = "";
                                         string stru;
                                         foreach (byte sb in tx_buffer.Last())
                                         {
                                             stru = "0" + sb.ToString("X");
-                                            strHError += stru.Substring(stru.Length - 2);
+                                            strHex += stru.Substring(stru.Length - 2);
                                         }
-                                        if (debug) textBox1.Text += "<TX>" + strHError + "</TX>";
+                                        if (debug) textBox1.Text += "<TX>" + strHex + "</TX>";
                                     }));
 
                                     tx_buffer.RemoveAt(tx_buffer.Count - 1);

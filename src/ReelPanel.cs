@@ -1091,20 +1091,20 @@ namespace ReelMaster
         {
             //Vera að gera val um hvort ég sýni passabotn eða markdypi
 
-            int testdata;
+            int startValue;
             if (Variables[61].Value > 0)
-                testdata = botn;
+                startValue = botn;
             else
-                testdata = Dypi;
+                startValue = Dypi;
 
-            gerfibotn dypi = new gerfibotn(testdata,ID);
-            dypi.StartPosition = FormStartPosition.CenterParent;
-            dypi.ShowDialog(this.Parent);
-            if (dypi.Code == gerfibotn.ExitCode.clear)
+            gerfibotn dialog = new gerfibotn(startValue,ID);
+            dialog.StartPosition = FormStartPosition.CenterParent;
+            dialog.ShowDialog(this.Parent);
+            if (dialog.Code == gerfibotn.ExitCode.clear)
                 (Parent as Form1).ClearBotn(ID);
-            else if (dypi.Code == gerfibotn.ExitCode.ok)
-                (Parent as Form1).SetGerfiBotnValue(ID, dypi.value);
-            dypi.Dispose();
+            else if (dialog.Code == gerfibotn.ExitCode.ok)
+                (Parent as Form1).SetGerfiBotnValue(ID, dialog.value);
+            dialog.Dispose();
         }
 
         private void valmyndToolStripMenuItem_Click(object sender, EventArgs e)

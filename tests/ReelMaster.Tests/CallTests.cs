@@ -64,7 +64,7 @@ namespace ReelMaster.Tests
                 Assert.Equal(Enumerable.Range(0, 48).Select(i => Rig.Hex(Rig.Command(2, 7, 1, (byte)(i * 5), 5))), rig.Queue());
                 rig.Form.tx_buffer.Clear();
                 rig.Form.GetInfo(3);
-                rig.Form.GetGefiBotn(3);
+                rig.Form.GetGerfiBotn(3);
                 Assert.Equal(new[] { Rig.Command(3, 5, 48, 12), Rig.Command(3, 10, 0) }.Select(Rig.Hex), rig.Queue());
                 rig.Form.Opacity = 0.5;
                 rig.Form.makemeseen();

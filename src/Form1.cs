@@ -112,7 +112,7 @@ namespace ReelMaster
                     h = 490;
                 }
                 h = 140;
-            #region フォーム位置
+            #region Panel positions
                 for (int i=0; i<11; i++)
                 {
                     ReelPanel v = new ReelPanel((byte)(i + 1));
@@ -173,8 +173,8 @@ namespace ReelMaster
                     Vindur[7].Litur = stillingar.Default.Vinda8_color;
 
 
-                int sWidth = System.Windows.Forms.SystemInformation  .VirtualScreen.Width;
-                int sHeight = System.Windows.Forms.SystemInformation.VirtualScreen.Height;
+                int sWidth = SystemInformation.VirtualScreen.Width;
+                int sHeight = SystemInformation.VirtualScreen.Height;
                 int x_pos = 2;
                 int y_pos = 2;
 
